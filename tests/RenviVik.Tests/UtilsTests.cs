@@ -65,9 +65,10 @@ namespace RenviVik.Tests
             Assert.Same(this, seenSender);
             Assert.Same(args, seenArgs);
 
-            EventHandler plain = (s, e) => { seenSender = "plain"; seenArgs = e; };
+            seenSender = null;
+            EventHandler plain = (s, e) => { seenSender = s; seenArgs = e; };
             EventArgs.Empty.Raise(this, ref plain);
-            Assert.Equal("plain", seenSender);
+            Assert.Same(this, seenSender);
             Assert.Same(EventArgs.Empty, seenArgs);
 
             generic = null;
