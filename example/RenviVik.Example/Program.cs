@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Microsoft.Win32;
 using RenviVik.Common;
 using RenviVik.Office2010.Utils;
 
@@ -14,12 +13,6 @@ namespace RenviVik.Example
         [STAThread]
         static void Main(string[] args)
         {
-            // RenviVik's setup writes this key; only where it is missing, the example logs to the current folder.
-            if (Registry.CurrentUser.OpenSubKey(@"SOFTWARE\RenviVik") == null)
-            {
-                Registry.CurrentUser.CreateSubKey(@"SOFTWARE\RenviVik").SetValue("FoldersPath", Environment.CurrentDirectory);
-            }
-
             var document = new RenviVikDocument
             {
                 DocumentName = Path.GetFileName(args[0]),

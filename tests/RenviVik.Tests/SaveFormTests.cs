@@ -8,7 +8,8 @@ namespace RenviVik.Tests
 {
     public class SaveFormTests
     {
-        // Clicks the named controls of the open SaveForm, in order, once the modal dialog is idle.
+        // Clicks the named controls of the open SaveForm, in order, once the modal dialog is idle;
+        // then closes it, as the title-bar close button does, if no button did.
         static SaveForm.SaveOption ShowAndClick(params string[] controlNames)
         {
             EventHandler onIdle = null;
@@ -26,6 +27,10 @@ namespace RenviVik.Tests
                     (control as RadioButton)?.PerformClick();
                     (control as Button)?.PerformClick();
                 }
+                if (form.DialogResult == DialogResult.None)
+                {
+                    form.Close();
+                }
             };
             Application.Idle += onIdle;
             return SaveForm.ShowSaveForm();
@@ -37,6 +42,7 @@ namespace RenviVik.Tests
             Assert.Equal(SaveForm.SaveOption.SaveAsVersion, ShowAndClick("buttonOk"));
             Assert.Equal(SaveForm.SaveOption.SaveAsNewDocument, ShowAndClick("checkSaveAsNewDocument", "buttonOk"));
             Assert.Equal(SaveForm.SaveOption.None, ShowAndClick("checkSaveAsDesktopVersion", "buttonCancel"));
+            Assert.Equal(SaveForm.SaveOption.None, ShowAndClick("checkSaveAsDesktopVersion"));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -17,20 +18,38 @@ namespace RenviVik.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
+            string current = Environment.CurrentDirectory;
+            string currentFolder = Path.Combine(folder, "current");
+            Directory.CreateDirectory(currentFolder);
             var key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\RenviVik");
-            object previous = key.GetValue("FoldersPath");
-            key.SetValue("FoldersPath", folder);
+            var saved = key.GetValueNames().ToDictionary(name => name, name => key.GetValue(name));
+            FieldInfo logFile = typeof(Log).GetField("logFile", BindingFlags.NonPublic | BindingFlags.Static);
             try
             {
+                key.SetValue("FoldersPath", folder);
                 Log.WriteLog("Word", "保存しました");
                 Log.WriteLog("no app");
+
+                // without the key, log.txt goes to the current folder
+                ((FileStream)logFile.GetValue(null)).Dispose();
+                logFile.SetValue(null, null);
+                Registry.CurrentUser.DeleteSubKey(@"SOFTWARE\RenviVik");
+                Environment.CurrentDirectory = currentFolder;
+                Log.WriteLog("no key");
             }
             finally
             {
                 // put the user's setting back
-                if (previous == null) key.DeleteValue("FoldersPath"); else key.SetValue("FoldersPath", previous);
+                Environment.CurrentDirectory = current;
+                key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\RenviVik");
+                key.DeleteValue("FoldersPath", false);
+                foreach (var value in saved) key.SetValue(value.Key, value.Value);
             }
 
+            using (var stream = new FileStream(Path.Combine(currentFolder, "log.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                Assert.EndsWith("\tno key" + Environment.NewLine, new StreamReader(stream, Encoding.UTF8).ReadToEnd());
+            }
             string[] lines;
             using (var stream = new FileStream(Path.Combine(folder, "log.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {

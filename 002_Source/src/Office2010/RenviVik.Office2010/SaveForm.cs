@@ -18,8 +18,7 @@ namespace RenviVik.Office2010.Utils
         public static SaveOption ShowSaveForm()
         {
             SaveForm f = new SaveForm();
-            f.ShowDialog();
-            return f.SelectedSaveOption;
+            return f.ShowDialog() == DialogResult.OK ? f.SelectedSaveOption : SaveOption.None;
         }
 
         public SaveOption SelectedSaveOption

@@ -26,7 +26,7 @@ namespace RenviVik.Office2010.Utils
             if (Log.logFile == null)
             {
                 // レジストリからログへの出力先を取得
-                string path = (string)Registry.CurrentUser.OpenSubKey(@"SOFTWARE\RenviVik").GetValue("FoldersPath", "");
+                string path = (string)Registry.CurrentUser.OpenSubKey(@"SOFTWARE\RenviVik")?.GetValue("FoldersPath", "") ?? "";
                 Log.logFile = File.Open(Path.Combine(path, "log.txt"), FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
             }
 
