@@ -11,7 +11,7 @@ namespace RenviVik.Office2010.Utils
         public static void RunAsync(Action method)
         {
             BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += (param1, param) =>
+            worker.DoWork += (sender, e) =>
             {
                 method();
             };
@@ -21,7 +21,7 @@ namespace RenviVik.Office2010.Utils
         public static void RunAsync(Action<object> method, object param)
         {
             BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += (param1, param2) =>
+            worker.DoWork += (sender, e) =>
             {
                 method(param);
             };
