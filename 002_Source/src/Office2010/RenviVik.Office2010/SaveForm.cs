@@ -29,9 +29,9 @@ namespace RenviVik.Office2010.Utils
         public SaveForm()
         {
             this.InitializeComponent();
-            this.checkSaveAsVersion.Tag = 1;
-            this.checkSaveAsNewDocument.Tag = 2;
-            this.checkSaveAsDesktopVersion.Tag = 3;
+            this.checkSaveAsVersion.Tag = SaveOption.SaveAsVersion;
+            this.checkSaveAsNewDocument.Tag = SaveOption.SaveAsNewDocument;
+            this.checkSaveAsDesktopVersion.Tag = SaveOption.SaveAsDesktopVersion;
             this._selectedSaveOption = SaveOption.SaveAsVersion;
         }
 
@@ -48,8 +48,7 @@ namespace RenviVik.Office2010.Utils
                 return;
             }
 
-            int flag = (int)button.Tag;
-            this._selectedSaveOption = (SaveOption)flag;
+            this._selectedSaveOption = (SaveOption)button.Tag;
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
